@@ -1,0 +1,6 @@
+namespace Rose.Common.DataAccessLayer
+{
+    public interface IEntity
+    {
+    }
+}
