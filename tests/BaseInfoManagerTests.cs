@@ -72,6 +72,9 @@ namespace Rose.Tests
             var saved = new BaseInfoManager().GetPCTLevels()[0];
             Assert.Equal(60, saved.PCT);
             Assert.Equal(new[] { "Calculation", "Specification" }, saved.Conditions.Select(c => c.Value).OrderBy(v => v));
+            saved.Conditions.Clear();
+            Assert.Empty(saved.Save());
+            Assert.Empty(new BaseInfoManager().GetPCTLevels()[0].Conditions);
         }
 
         [Fact]

@@ -71,7 +71,7 @@ namespace Rose.BaseInfo.BusinessLayer
 
             get
             {
-                if (conditions == null || conditions.Count == 0)
+                if (conditions == null)
                 {
                     conditions = new List<PCTCondition>();
                     foreach (var item in Entity.TPCTConditions)
