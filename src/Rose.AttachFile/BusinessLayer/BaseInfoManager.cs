@@ -8,7 +8,6 @@ namespace Rose.AttachFile.BusinessLayer
 {
     public class BaseInfoManager : BaseManager<BaseInfoEntities>
     {
-        BaseInfoEntities ctx = new BaseInfoEntities();
         public BaseInfoManager()
             : base(new BaseInfoEntities())
         {
